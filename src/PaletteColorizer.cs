@@ -6,6 +6,10 @@ using UnityEngine;
 
 public partial class PaletteColorizer : MonoBehaviour
 {
+    public int colorIndex;
+    public bool overrideUVs;
+    public int colorsPerRow;
+
     public PaletteColorizer()
     {
         colorsPerRow = 4;
