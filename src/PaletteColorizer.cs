@@ -46,10 +46,10 @@ public partial class PaletteColorizer : MonoBehaviour
         Vector2 result = new Vector2();
         // Integer division gives the row; with 4 per row, index 6 gives row 1, x = 2 * 0.25 = 0.5,
         // y = 1 - 1/4 = 0.75.
-        float row = Mathf.Floor((float)(colorIndex / colorsPerRow));
+        float row = Mathf.Floor(colorIndex / colorsPerRow);
         float width = 1 / (float)colorsPerRow;
         result.x = (colorIndex - row * colorsPerRow) * width;
-        result.y = 1 - row / (float)colorsPerRow;
+        result.y = 1 - row / colorsPerRow;
 
         return result;
     }
