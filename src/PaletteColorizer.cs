@@ -4,7 +4,7 @@
  */
 using UnityEngine;
 
-public partial class PaletteColorizer : MonoBehaviour
+public class PaletteColorizer : MonoBehaviour
 {
     public int colorIndex;
     public bool overrideUVs;
